@@ -1,0 +1,171 @@
+namespace EmpRegWorkflow
+{
+    partial class Workflow2
+    {
+        [System.Diagnostics.DebuggerNonUserCode]
+        private void InitializeComponent()
+        {
+            this.CanModifyActivities = true;
+            this.setStateActivity3 = new System.Workflow.Activities.SetStateActivity();
+            this.handleExternalEventActivity8 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.handleExternalEventActivity7 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.setStateActivity4 = new System.Workflow.Activities.SetStateActivity();
+            this.handleExternalEventActivity5 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.setStateActivity2 = new System.Workflow.Activities.SetStateActivity();
+            this.handleExternalEventActivity6 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.handleExternalEventActivity3 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.setStateActivity1 = new System.Workflow.Activities.SetStateActivity();
+            this.handleExternalEventActivity1 = new System.Workflow.Activities.HandleExternalEventActivity();
+            this.event3Prev = new System.Workflow.Activities.EventDrivenActivity();
+            this.event3Next = new System.Workflow.Activities.EventDrivenActivity();
+            this.event2Prev = new System.Workflow.Activities.EventDrivenActivity();
+            this.event2Next = new System.Workflow.Activities.EventDrivenActivity();
+            this.event1Prev = new System.Workflow.Activities.EventDrivenActivity();
+            this.event1Next = new System.Workflow.Activities.EventDrivenActivity();
+            this.Final = new System.Workflow.Activities.StateActivity();
+            this.Step3 = new System.Workflow.Activities.StateActivity();
+            this.Step1 = new System.Workflow.Activities.StateActivity();
+            // 
+            // setStateActivity3
+            // 
+            this.setStateActivity3.Name = "setStateActivity3";
+            this.setStateActivity3.TargetStateName = "Step3";
+            // 
+            // handleExternalEventActivity8
+            // 
+            this.handleExternalEventActivity8.EventName = "PreviousStep";
+            this.handleExternalEventActivity8.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity8.Name = "handleExternalEventActivity8";
+            // 
+            // handleExternalEventActivity7
+            // 
+            this.handleExternalEventActivity7.EventName = "NextStep";
+            this.handleExternalEventActivity7.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity7.Name = "handleExternalEventActivity7";
+            this.handleExternalEventActivity7.Invoked += new System.EventHandler<System.Workflow.Activities.ExternalDataEventArgs>(this.handleExternalEventActivity2_Invoked);
+            // 
+            // setStateActivity4
+            // 
+            this.setStateActivity4.Name = "setStateActivity4";
+            this.setStateActivity4.TargetStateName = "Step1";
+            // 
+            // handleExternalEventActivity5
+            // 
+            this.handleExternalEventActivity5.EventName = "PreviousStep";
+            this.handleExternalEventActivity5.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity5.Name = "handleExternalEventActivity5";
+            // 
+            // setStateActivity2
+            // 
+            this.setStateActivity2.Name = "setStateActivity2";
+            this.setStateActivity2.TargetStateName = "Final";
+            // 
+            // handleExternalEventActivity6
+            // 
+            this.handleExternalEventActivity6.EventName = "NextStep";
+            this.handleExternalEventActivity6.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity6.Name = "handleExternalEventActivity6";
+            // 
+            // handleExternalEventActivity3
+            // 
+            this.handleExternalEventActivity3.EventName = "PreviousStep";
+            this.handleExternalEventActivity3.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity3.Name = "handleExternalEventActivity3";
+            // 
+            // setStateActivity1
+            // 
+            this.setStateActivity1.Name = "setStateActivity1";
+            this.setStateActivity1.TargetStateName = "Step3";
+            // 
+            // handleExternalEventActivity1
+            // 
+            this.handleExternalEventActivity1.EventName = "NextStep";
+            this.handleExternalEventActivity1.InterfaceType = typeof(EmpRegWorkflow.IStepMove);
+            this.handleExternalEventActivity1.Name = "handleExternalEventActivity1";
+            // 
+            // event3Prev
+            // 
+            this.event3Prev.Activities.Add(this.handleExternalEventActivity8);
+            this.event3Prev.Activities.Add(this.setStateActivity3);
+            this.event3Prev.Name = "event3Prev";
+            // 
+            // event3Next
+            // 
+            this.event3Next.Activities.Add(this.handleExternalEventActivity7);
+            this.event3Next.Name = "event3Next";
+            // 
+            // event2Prev
+            // 
+            this.event2Prev.Activities.Add(this.handleExternalEventActivity5);
+            this.event2Prev.Activities.Add(this.setStateActivity4);
+            this.event2Prev.Name = "event2Prev";
+            // 
+            // event2Next
+            // 
+            this.event2Next.Activities.Add(this.handleExternalEventActivity6);
+            this.event2Next.Activities.Add(this.setStateActivity2);
+            this.event2Next.Name = "event2Next";
+            // 
+            // event1Prev
+            // 
+            this.event1Prev.Activities.Add(this.handleExternalEventActivity3);
+            this.event1Prev.Name = "event1Prev";
+            // 
+            // event1Next
+            // 
+            this.event1Next.Activities.Add(this.handleExternalEventActivity1);
+            this.event1Next.Activities.Add(this.setStateActivity1);
+            this.event1Next.Name = "event1Next";
+            // 
+            // Final
+            // 
+            this.Final.Activities.Add(this.event3Next);
+            this.Final.Activities.Add(this.event3Prev);
+            this.Final.Name = "Final";
+            // 
+            // Step3
+            // 
+            this.Step3.Activities.Add(this.event2Next);
+            this.Step3.Activities.Add(this.event2Prev);
+            this.Step3.Name = "Step3";
+            // 
+            // Step1
+            // 
+            this.Step1.Activities.Add(this.event1Next);
+            this.Step1.Activities.Add(this.event1Prev);
+            this.Step1.Name = "Step1";
+            // 
+            // Workflow2
+            // 
+            this.Activities.Add(this.Step1);
+            this.Activities.Add(this.Step3);
+            this.Activities.Add(this.Final);
+            this.CompletedStateName = null;
+            this.Description = "Employee Registration - Workflow1";
+            this.DynamicUpdateCondition = null;
+            this.InitialStateName = "Step1";
+            this.Name = "Workflow2";
+            this.CanModifyActivities = false;
+        }
+
+        private System.Workflow.Activities.EventDrivenActivity event2Prev;
+        private System.Workflow.Activities.EventDrivenActivity event2Next;
+        private System.Workflow.Activities.EventDrivenActivity event1Prev;
+        private System.Workflow.Activities.StateActivity Step3;
+        private System.Workflow.Activities.EventDrivenActivity event1Next;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity1;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity5;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity6;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity3;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity8;
+        private System.Workflow.Activities.HandleExternalEventActivity handleExternalEventActivity7;
+        private System.Workflow.Activities.EventDrivenActivity event3Prev;
+        private System.Workflow.Activities.EventDrivenActivity event3Next;
+        private System.Workflow.Activities.StateActivity Final;
+        private System.Workflow.Activities.SetStateActivity setStateActivity3;
+        private System.Workflow.Activities.SetStateActivity setStateActivity4;
+        private System.Workflow.Activities.SetStateActivity setStateActivity2;
+        private System.Workflow.Activities.SetStateActivity setStateActivity1;
+        private System.Workflow.Activities.StateActivity Step1;
+    }
+}

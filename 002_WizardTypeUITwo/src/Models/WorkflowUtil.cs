@@ -1,0 +1,115 @@
+using System;
+using System.Web;
+using System.Workflow.Runtime.Hosting;
+using System.Workflow.Runtime;
+using System.Workflow.Activities;
+using EmpRegWorkflow;
+
+namespace WizardTypeUITwo.Models
+{
+    /// <summary>
+    /// One runtime and one workflow instance are held in statics, so every request and user of the
+    /// application shares the same wizard position.
+    /// </summary>
+    public class WorkflowUtil : IDisposable
+    {
+        private static WorkflowRuntime _wfRuntime = null;
+        private string _currentPage;
+        private static Guid _instanceId;
+
+        public WorkflowUtil(string WorkflowType)
+        {
+            // The workflow is started only when no runtime exists yet; later constructions reuse
+            // the existing runtime and instance and ignore the type passed in.
+            if (_wfRuntime == null)
+            {
+                _wfRuntime = new WorkflowRuntime("WorkflowRuntime");
+                _wfRuntime.StartRuntime();
+                StartWorkflow(WorkflowType);                
+            }
+
+        }
+
+        public string MoveNext()
+        {
+            StepMoveService service = _wfRuntime.GetService<StepMoveService>();
+            ManualWorkflowSchedulerService manualSchedulerService = _wfRuntime.GetService<ManualWorkflowSchedulerService>();
+            // The event is only queued; with the manual scheduler nothing executes until
+            // RunWorkflow is called on this thread, so the state read below would otherwise still
+            // be the old one.
+            service.RaiseNextStepEvent(_instanceId);
+            manualSchedulerService.RunWorkflow(_instanceId);
+            _currentPage = GetCurrentState(_instanceId);
+            return _currentPage;
+        }
+
+        public string MovePrev()
+        {
+
+            StepMoveService service = _wfRuntime.GetService<StepMoveService>();
+            ManualWorkflowSchedulerService manualSchedulerService = _wfRuntime.GetService<ManualWorkflowSchedulerService>();
+            service.RaisePreviousStepEvent(_instanceId);
+            manualSchedulerService.RunWorkflow(_instanceId);
+            _currentPage = GetCurrentState(_instanceId);
+            return _currentPage;
+        }
+
+        private void StartWorkflow(string WorkflowType)
+        {
+            ManualWorkflowSchedulerService manualSchedulerService = _wfRuntime.GetService<ManualWorkflowSchedulerService>();
+            ExternalDataExchangeService exchangeService = _wfRuntime.GetService<ExternalDataExchangeService>();
+            StepMoveService service = _wfRuntime.GetService<StepMoveService>();
+            // The step service is registered only once per runtime, because adding the same
+            // service type twice to the exchange service is not allowed.
+            if (service == null)
+            {
+                service = new StepMoveService();
+                exchangeService.AddService(service);
+            }
+            _wfRuntime.WorkflowCompleted += new EventHandler<WorkflowCompletedEventArgs>(wfRuntime_WorkflowCompleted);
+
+            WorkflowInstance sampleWorkflowInstance=null;
+            switch (WorkflowType) {
+                case "Workflow1":
+                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow1));
+                    break;
+                case "Workflow2":
+                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow2));
+                    break;
+                case "Workflow3":
+                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
+                    break;
+                // Any unrecognised type, including a null one, falls back to Workflow3.
+                default:
+                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
+                    break;
+                            }
+            
+            sampleWorkflowInstance.Start();
+
+            // Start only schedules the instance; running it here drives it to its first state
+            // before the id is stored.
+            manualSchedulerService.RunWorkflow(sampleWorkflowInstance.InstanceId);
+            _instanceId = sampleWorkflowInstance.InstanceId;
+        }
+
+        private string GetCurrentState(Guid instanceId)
+        {
+            StateMachineWorkflowInstance workflowInstance = new StateMachineWorkflowInstance(_wfRuntime, instanceId);
+            return workflowInstance.CurrentStateName;
+        }
+        private void wfRuntime_WorkflowCompleted(object sender, EventArgs args)
+        {
+            //Do Nothing
+        }
+
+        public void Dispose()
+        {
+            // After this the next WorkflowUtil starts a fresh runtime and a new workflow instance
+            // from its first step.
+            _wfRuntime.StopRuntime();
+            _wfRuntime = null;
+            GC.SuppressFinalize(this);
+        }
+    }
+}
