@@ -71,7 +71,7 @@ namespace System.Workflow.Activities
                 foreach (EventInfo eventInfo in interfaceType.GetEvents())
                 {
                     EventForwarder forwarder = new EventForwarder { Runtime = Runtime, InterfaceType = interfaceType, EventName = eventInfo.Name };
-                    eventInfo.AddEventHandler(service, Delegate.CreateDelegate(eventInfo.EventHandlerType, forwarder, "Forward"));
+                    eventInfo.AddEventHandler(service, Delegate.CreateDelegate(eventInfo.EventHandlerType, forwarder, typeof(EventForwarder).GetMethod("Forward")));
                 }
             }
             Runtime.AddService(service);

@@ -59,6 +59,11 @@ namespace WizardTypeUITwo.Controllers
             // Posted form values are merged into the carried employee, which fills each step's
             // fields while keeping those from earlier steps.
             TryUpdateModel(employeeObj);
+            // Every property is validated, but only the fields that the request posted (those
+            // with a value) keep their errors.
+            foreach (ModelState field in ModelState.Values)
+                if (field.Value == null)
+                    field.Errors.Clear();
 
             if (TempData["CurrentPage"] != null)
                 page = TempData["CurrentPage"].ToString();

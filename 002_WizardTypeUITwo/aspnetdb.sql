@@ -1,0 +1,22 @@
+CREATE TABLE Users (
+    pId CHAR(36) NOT NULL PRIMARY KEY,
+    Username TEXT NOT NULL,
+    ApplicationName TEXT NOT NULL,
+    Email TEXT,
+    Comment TEXT,
+    Password TEXT NOT NULL,
+    PasswordQuestion TEXT,
+    PasswordAnswer TEXT,
+    IsApproved BOOL,
+    LastActivityDate DATETIME,
+    LastLoginDate DATETIME,
+    LastPasswordChangedDate DATETIME,
+    CreationDate DATETIME,
+    IsOnLine BOOL,
+    IsLockedOut BOOL,
+    LastLockedOutDate DATETIME,
+    FailedPasswordAttemptCount INTEGER,
+    FailedPasswordAttemptWindowStart DATETIME,
+    FailedPasswordAnswerAttemptCount INTEGER,
+    FailedPasswordAnswerAttemptWindowStart DATETIME
+);

@@ -1,0 +1,1 @@
+<%@ Application Inherits="WizardTypeUITwo.MvcApplication" Language="C#" %>
