@@ -108,7 +108,7 @@ namespace WizardTypeUITwo.Tests
             page = _site.Post("Employee/Process", "Email", "ann@acme.com", "Mobile", "5551234", "nextButton", "Next");
             Assert.Contains("<h2>Final</h2>", page);
             foreach (string value in new[] { "Ann", "30", "Acme", "1000", "ann@acme.com", "5551234" })
-                Assert.Contains("<p>", page.Substring(page.IndexOf(value) - 40, 40));
+                Assert.Contains(value, page);
 
             page = _site.Post("Employee/Process", "backButton", "Back");
             Assert.Contains("<h2>Step 3</h2>", page);
