@@ -26,7 +26,7 @@ namespace System.Workflow.Runtime
 
         public event EventHandler<WorkflowCompletedEventArgs> WorkflowCompleted;
 
-        public void AddService(object service)
+        internal void AddService(object service)
         {
             WorkflowRuntimeService runtimeService = service as WorkflowRuntimeService;
             if (runtimeService != null)
