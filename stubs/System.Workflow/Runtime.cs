@@ -1,5 +1,5 @@
 // Stand-in for the Windows Workflow Foundation runtime: the runtime, its instances and services,
-// run by the manual scheduler on the calling thread.
+// run by the manual scheduler on the calling thread; requests of several users may share it.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Workflow.Activities;
@@ -54,19 +54,22 @@ namespace System.Workflow.Runtime
         /// </summary>
         public void StopRuntime()
         {
-            _instances.Clear();
+            lock (_instances)
+                _instances.Clear();
         }
 
         public WorkflowInstance CreateWorkflow(Type workflowType)
         {
             WorkflowInstance instance = new WorkflowInstance(this, (StateMachineWorkflowActivity)Activator.CreateInstance(workflowType));
-            _instances.Add(instance.InstanceId, instance);
+            lock (_instances)
+                _instances.Add(instance.InstanceId, instance);
             return instance;
         }
 
         internal WorkflowInstance GetWorkflow(Guid instanceId)
         {
-            return _instances[instanceId];
+            lock (_instances)
+                return _instances[instanceId];
         }
 
         internal void OnCompleted()

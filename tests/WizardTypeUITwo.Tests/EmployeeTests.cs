@@ -18,6 +18,8 @@ namespace WizardTypeUITwo.Tests
 
             Assert.Null(new Employee { Email = "ann.lee@acme.co.uk" }["Email"]);
             Assert.Equal("Please enter a valid email address", new Employee { Email = "ann@acme" }["Email"]);
+            Assert.Null(new Employee { Email = "ann@mail.acme-corp.co.uk" }["Email"]);
+            Assert.Equal("Please enter a valid email address", new Employee { Email = "a|nn@acme.com" }["Email"]);
         }
     }
 }

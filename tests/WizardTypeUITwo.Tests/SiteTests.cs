@@ -51,10 +51,15 @@ namespace WizardTypeUITwo.Tests
 
         public string Post(string path, params string[] fields)
         {
+            return Post(Client, path, fields);
+        }
+
+        public string Post(HttpClient client, string path, params string[] fields)
+        {
             List<KeyValuePair<string, string>> form = new List<KeyValuePair<string, string>>();
             for (int i = 0; i < fields.Length; i += 2)
                 form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
-            return Client.PostAsync(path, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
+            return client.PostAsync(path, new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
         }
 
         public void Dispose()
@@ -103,17 +108,20 @@ namespace WizardTypeUITwo.Tests
 
             page = _site.Post("Employee/Process", "Name", "Ann", "Age", "30", "nextButton", "Next");
             Assert.Contains("<h2>Step 2</h2>", page);
+            // Another visitor, with a session of its own, starts from the first page.
+            HttpClient other = new HttpClient { BaseAddress = _site.Client.BaseAddress };
+            Assert.Contains("<h2>Step 2</h2>", _site.Post(other, "Employee/Process", "Name", "Bob", "Age", "40", "nextButton", "Next"));
             page = _site.Post("Employee/Process", "CurrentEmplrName", "Acme", "Salary", "1000", "nextButton", "Next");
             Assert.Contains("<h2>Step 3</h2>", page);
-            page = _site.Post("Employee/Process", "Email", "ann@acme.com", "Mobile", "5551234", "nextButton", "Next");
+            page = _site.Post("Employee/Process", "Email", "ann@acme.com", "Mobile", "9876543210", "nextButton", "Next");
             Assert.Contains("<h2>Final</h2>", page);
-            foreach (string value in new[] { "Ann", "30", "Acme", "1000", "ann@acme.com", "5551234" })
+            foreach (string value in new[] { "Ann", "30", "Acme", "1000", "ann@acme.com", "9876543210" })
                 Assert.Contains(value, page);
 
             page = _site.Post("Employee/Process", "backButton", "Back");
             Assert.Contains("<h2>Step 3</h2>", page);
             Assert.Contains("value=\"ann@acme.com\"", page);
-            Assert.Contains("value=\"5551234\"", page);
+            Assert.Contains("value=\"9876543210\"", page);
 
             _site.Get("Employee/Index");
             _site.Get("Home/About");

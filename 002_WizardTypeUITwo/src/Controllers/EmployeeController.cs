@@ -15,14 +15,16 @@ namespace WizardTypeUITwo.Controllers
         /// </summary>
         private string page = ConfigurationSettings.AppSettings["FirstStepName"];
         private string selectedWrkflw = ConfigurationSettings.AppSettings["WorkflowType"];
-        private static WorkflowUtil wrkFlw = null;
+        private WorkflowUtil wrkFlw = null;
 
         public ActionResult Process(string nextButton,string backButton)
         {
-            //Create the workflow utility once
+            //Create the workflow utility once for each user's session
+            wrkFlw = (WorkflowUtil)Session["WorkflowUtil"];
             if (wrkFlw == null && selectedWrkflw!="")
             {
                 wrkFlw = new WorkflowUtil(selectedWrkflw);
+                Session["WorkflowUtil"] = wrkFlw;
             }
             // Next only advances when the posted fields bound without errors; otherwise the same
             // page is shown again with its messages.

@@ -21,7 +21,7 @@ namespace WizardTypeUITwo.Models
         private string _CurrentEmplrName;
         private int? _Salary;
         private string _Email;
-        private int? _Mobile;
+        private long? _Mobile;
 
         public string Name
         {
@@ -51,7 +51,7 @@ namespace WizardTypeUITwo.Models
             get { return _Email; }
             set { _Email = value; }
         }
-        public int? Mobile
+        public long? Mobile
         {
             get { return _Mobile; }
             set { _Mobile = value; }
@@ -78,8 +78,6 @@ namespace WizardTypeUITwo.Models
                     return "Please enter salary";
                 if (columnName == "Email" && IsValidEmailAddress(Email)==false)
                     return "Please enter a valid email address";
-                // An int? only holds up to 2147483647, so longer numbers do not bind and end up
-                // here as a missing entry.
                 if (columnName == "Mobile" && Mobile == null)
                     return "Please enter mobile number";
 
@@ -92,7 +90,7 @@ namespace WizardTypeUITwo.Models
             if (string.IsNullOrEmpty(email))
                 return false;
             string expression;
-            expression = "^[a-z][a-z|0-9|]*([_][a-z|0-9]+)*([.][a-z|0-9]+([_][a-z|0-9]+)*)?@[a-z][a-z|0-9|]*\\.([a-z][a-z|0-9]*(\\.[a-z][a-z|0-9]*)?)$";
+            expression = "^[a-z][a-z0-9]*([_][a-z0-9]+)*([.][a-z0-9]+([_][a-z0-9]+)*)?@[a-z][a-z0-9-]*(\\.[a-z][a-z0-9-]*)+$";
             Match match = Regex.Match(email.Trim(),expression, RegexOptions.IgnoreCase);
             return match.Success;
 

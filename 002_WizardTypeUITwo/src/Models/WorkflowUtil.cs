@@ -8,24 +8,28 @@ using EmpRegWorkflow;
 namespace WizardTypeUITwo.Models
 {
     /// <summary>
-    /// One runtime and one workflow instance are held in statics, so every request and user of the
-    /// application shares the same wizard position.
+    /// One runtime is held in a static and shared by the whole application; each WorkflowUtil has
+    /// a workflow instance of its own, and so its own wizard position.
     /// </summary>
     public class WorkflowUtil : IDisposable
     {
         private static WorkflowRuntime _wfRuntime = null;
+        private static readonly object _runtimeLock = new object();
         private string _currentPage;
-        private static Guid _instanceId;
+        private Guid _instanceId;
 
         public WorkflowUtil(string WorkflowType)
         {
-            // The workflow is started only when no runtime exists yet; later constructions reuse
-            // the existing runtime and instance and ignore the type passed in.
-            if (_wfRuntime == null)
+            // The runtime is created only when none exists yet; every construction starts a
+            // workflow instance of the type passed in.
+            lock (_runtimeLock)
             {
-                _wfRuntime = new WorkflowRuntime("WorkflowRuntime");
-                _wfRuntime.StartRuntime();
-                StartWorkflow(WorkflowType);                
+                if (_wfRuntime == null)
+                {
+                    _wfRuntime = new WorkflowRuntime("WorkflowRuntime");
+                    _wfRuntime.StartRuntime();
+                }
+                StartWorkflow(WorkflowType);
             }
 
         }
