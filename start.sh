@@ -3,13 +3,13 @@
 # nginx and Mono's FastCGI server, until stopped; stopping this script stops both.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
-site=$here/002_WizardTypeUITwo/src
+site=$here/WizardTypeUITwo
 PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-$((PORT + 1))}
 
 dotnet build "$site/WizardTypeUITwo.csproj" -nologo -v q
 mkdir -p "$site/App_Data"
-[ -f "$site/App_Data/aspnetdb.sqlite" ] || sqlite3 "$site/App_Data/aspnetdb.sqlite" < "$here/002_WizardTypeUITwo/aspnetdb.sql"
+[ -f "$site/App_Data/aspnetdb.sqlite" ] || sqlite3 "$site/App_Data/aspnetdb.sqlite" < "$here/aspnetdb.sql"
 
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF

@@ -30,7 +30,7 @@ namespace WizardTypeUITwo.Tests
             // A fresh database from the shipped schema, where the site keeps it: |DataDirectory|.
             string dataDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dataDirectory);
-            string schema = Path.Combine(Site.Root, "002_WizardTypeUITwo", "aspnetdb.sql");
+            string schema = Path.Combine(Site.Root, "aspnetdb.sql");
             Process.Start("sqlite3", "\"" + Path.Combine(dataDirectory, "aspnetdb.sqlite") + "\" \".read '" + schema + "'\"").WaitForExit();
             AppDomain.CurrentDomain.SetData("DataDirectory", dataDirectory);
 
