@@ -72,29 +72,29 @@ namespace WizardTypeUITwo.Models
             }
             _wfRuntime.WorkflowCompleted += new EventHandler<WorkflowCompletedEventArgs>(wfRuntime_WorkflowCompleted);
 
-            WorkflowInstance sampleWorkflowInstance=null;
+            WorkflowInstance workflowInstance=null;
             switch (WorkflowType) {
                 case "Workflow1":
-                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow1));
+                    workflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow1));
                     break;
                 case "Workflow2":
-                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow2));
+                    workflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow2));
                     break;
                 case "Workflow3":
-                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
+                    workflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
                     break;
                 // Any unrecognised type, including a null one, falls back to Workflow3.
                 default:
-                    sampleWorkflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
+                    workflowInstance = _wfRuntime.CreateWorkflow(typeof(Workflow3));
                     break;
                             }
             
-            sampleWorkflowInstance.Start();
+            workflowInstance.Start();
 
             // Start only schedules the instance; running it here drives it to its first state
             // before the id is stored.
-            manualSchedulerService.RunWorkflow(sampleWorkflowInstance.InstanceId);
-            _instanceId = sampleWorkflowInstance.InstanceId;
+            manualSchedulerService.RunWorkflow(workflowInstance.InstanceId);
+            _instanceId = workflowInstance.InstanceId;
         }
 
         private string GetCurrentState(Guid instanceId)
